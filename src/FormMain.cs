@@ -147,7 +147,12 @@ namespace RememberTheWords
 
         private void btHelp_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.wordsapp.example/software/remember-the-words/help/");
+            string help = "https://www.wordsapp.example/software/remember-the-words/help/";
+            // Mono 6 on Linux no longer opens an address itself, so there it is handed to xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", help);
+            else
+                System.Diagnostics.Process.Start(help);
         }
 
         private void btChangeList_Click(object sender, EventArgs e)
