@@ -76,7 +76,15 @@ namespace RememberTheWords.Tests
         /// </summary>
         public static void Key(Form form, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+            Raise(form, "OnKeyDown", new KeyEventArgs(key));
+        }
+
+        /// <summary>
+        /// Raises a control's event as its user action would, through its On... method
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
 
         /// <summary>
