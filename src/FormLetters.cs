@@ -103,6 +103,16 @@ namespace RememberTheWords
 		void NewWord()
 		{
 			word = Common.Words.CurrentWord;
+			// With every word learned the queue is empty, so there is nothing to ask
+			if (word == null)
+			{
+				lbOriginal.Text = "Все слова выучены!";
+				lbAnswer.Text = "";
+				btShowAnswer.Enabled = false;
+				btNext.Enabled = false;
+				isFinished = true;
+				return;
+			}
 			lbOriginal.Text = word.GetRandomTranslation();
 			plButtons.Controls.Clear();
 
