@@ -33,7 +33,8 @@ namespace RememberTheWords
         {
             Lists = TheList.LoadAll();
             int id = Common.cfg.GetOption("currentlist", Lists[0].Id);
-            SetCurrentList(Lists.Find(l => l.Id == id) ?? Lists[0]);
+            CurrentList = Lists.Find(l => l.Id == id) ?? Lists[0];
+            LoadItems();
         }
 
         /// <summary>
@@ -42,18 +43,24 @@ namespace RememberTheWords
         public void SetCurrentList(TheList List)
         {
             CurrentList = List;
-            Items = new List<TheWord>();
-            using (SqliteCommand cmd = new SqliteCommand("SELECT * FROM words WHERE list = @list ORDER BY id", SQLiteTools.Connection))
-            {
-                cmd.Parameters.AddWithValue("@list", List.Id);
-                using (SqliteDataReader reader = cmd.ExecuteReader())
-                    while (reader.Read())
-                        Items.Add(new TheWord(reader));
-            }
+            LoadItems();
             UnlearnedWords.Clear();
             CurrentWordIndex = -1;
             Common.cfg.SetOption("currentlist", List.Id);
             Common.cfg.SaveConfig();
+        }
+
+        // Reads the current list's words
+        void LoadItems()
+        {
+            Items = new List<TheWord>();
+            using (SqliteCommand cmd = new SqliteCommand("SELECT * FROM words WHERE list = @list ORDER BY id", SQLiteTools.Connection))
+            {
+                cmd.Parameters.AddWithValue("@list", CurrentList.Id);
+                using (SqliteDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        Items.Add(new TheWord(reader));
+            }
         }
 
         /// <summary>
