@@ -132,7 +132,10 @@ namespace RememberTheWords.Tests
             int level = ++depth;
             int next = 0;
             Exception failure = null;
+            // Windows already open before trigger, such as the one that opens the dialog, are not its
             List<Form> handled = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                handled.Add(f);
             Timer timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>
             {
