@@ -116,10 +116,11 @@ namespace RememberTheWords.Tests
         {
             InDrill(8, 0, "btMatch", match =>
             {
-                TheWord first = WordOf(match, 0);
-                MyButton other = Ui.Get<MyButton[]>(match, "buttons")[Array.FindIndex(Ui.Get<MyButton[]>(match, "buttons"), b => b.Tag != first)];
+                MyButton[] tiles = Ui.Get<MyButton[]>(match, "buttons");
+                TheWord first = (TheWord)tiles[0].Tag;
+                MyButton other = Array.Find(tiles, b => b.Tag != first);
                 TheWord second = (TheWord)other.Tag;
-                Ui.Get<MyButton[]>(match, "buttons")[0].PerformClick();
+                tiles[0].PerformClick();
                 other.PerformClick();
                 Assert.Equal(MyButtonState.Wrong, other.State);
                 Assert.True(other.Enabled);
