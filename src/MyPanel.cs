@@ -26,6 +26,8 @@ namespace RememberTheWords
 			set
 			{
 				borderColor = value;
+				if ( borderPen != Pens.Gray )
+					borderPen.Dispose();
 				borderPen = new Pen( borderColor );
 				this.Refresh();
 			}
@@ -33,6 +35,9 @@ namespace RememberTheWords
 
 		protected override void OnBackColorChanged( System.EventArgs e )
 		{
+			base.OnBackColorChanged( e );
+			if ( backBrush != Brushes.White )
+				backBrush.Dispose();
 			backBrush = new SolidBrush( this.BackColor );
 			this.Refresh();
 		}
@@ -40,6 +45,7 @@ namespace RememberTheWords
 		private Rectangle rect;
 		protected override void OnSizeChanged( System.EventArgs e )
 		{
+			base.OnSizeChanged( e );
 			// One pixel short so the right and bottom border lines fall inside. The rectangle
 			// stays empty until the first size change.
 			rect = new Rectangle( 0, 0, this.Width - 1, this.Height - 1 );

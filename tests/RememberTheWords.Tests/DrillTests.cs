@@ -183,9 +183,15 @@ namespace RememberTheWords.Tests
                 TheWord word = Common.Words.CurrentWord;
                 Assert.Equal("кошка", Ui.Text(letters, "lbOriginal"));
                 Assert.Equal(4, Ui.Get<MyButton[]>(letters, "buttons").Length);
+                Panel answer = Ui.Get<Panel>(letters, "plAnswer");
+                int colorChanges = 0;
+                answer.BackColorChanged += (s, e) => colorChanges++;
                 Type(letters, "cat");
                 Assert.Equal("cat", Ui.Text(letters, "lbAnswer"));
-                Assert.Equal(Common.buttonThemeCorrect.BackColor, Ui.Get<Panel>(letters, "plAnswer").BackColor);
+                Assert.Equal(Common.buttonThemeCorrect.BackColor, answer.BackColor);
+                Assert.NotEqual(0, colorChanges);
+                letters.Width += 100;
+                Assert.Equal(answer.ClientSize.Width, Ui.Get<Label>(letters, "lbAnswer").Width);
                 Assert.Equal(1, word.TotalAnswers);
                 Assert.Equal(1, word.CorrentAnswers);
                 Ui.Click(letters, "btShowAnswer");
