@@ -115,6 +115,9 @@ namespace RememberTheWords
 			}
 			lbOriginal.Text = word.GetRandomTranslation();
 			plButtons.Controls.Clear();
+			if (this.buttons != null)
+				foreach (MyButton old in this.buttons)
+					old.Dispose();
 
 			string name = lettersFull ? alphabet : word.Original;
 			// Create buttons for word
@@ -193,7 +196,7 @@ namespace RememberTheWords
 					int ln = (int)k / rowWordsCount;
 					int letters = k + rowWordsCount > this.buttons.Length ? this.buttons.Length - k : rowWordsCount;
 					// Each row, including a shorter last row, is centred separately.
-					rw = marginStart + (availableWidth - bw * letters - margin * (letters - 1)) / 2;
+					rw = marginStart + (rowWordsCount - letters) * (bw + margin) / 2;
 					y = margin + (bw + margin) * ln;
 				}
 				int z = order[k];

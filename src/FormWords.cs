@@ -588,8 +588,8 @@ namespace RememberTheWords
         /// <param name="S">Строка для подготовки</param>
         private string PrepareCSVItem(string S)
         {
-            // Если в строке присутствует точка с запятой, значит в CSV-файле необходимо сделать обрамление, иначе этот симол будет воспринят, как новая колонка
-            if (S.Contains(";"))
+            // Если в строке присутствует точка с запятой, кавычка или перенос строки, значит в CSV-файле необходимо сделать обрамление, иначе этот симол будет воспринят, как новая колонка или строка
+            if (S.Contains(";") || S.Contains("\"") || S.Contains("\n") || S.Contains("\r"))
             {
                 // Если в строке присутствует кавычки, значит в CSV-файле необходимо сделать обрамление, в котором следует удвоить кавычки при записи, иначе возможно некорректная обработка файла
                 if (S.Contains("\"")) S = S.Replace("\"", "\"\"");
@@ -887,7 +887,7 @@ namespace RememberTheWords
             // 
             this.btExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btExport.BorderRadius = 5;
-            this.btExport.ContextMenuStrip = this.cmImport;
+            this.btExport.ContextMenuStrip = this.cmExport;
             this.btExport.Location = new System.Drawing.Point(93, 453);
             this.btExport.Name = "btExport";
             this.btExport.Size = new System.Drawing.Size(75, 23);

@@ -102,12 +102,14 @@ namespace RememberTheWords
 
 		protected override void OnMouseEnter( System.EventArgs e )
 		{
+			base.OnMouseEnter( e );
 			isHovered = true;
 			this.Refresh();
 		}
 
 		protected override void OnMouseLeave( System.EventArgs e )
 		{
+			base.OnMouseLeave( e );
 			isHovered = false;
 			this.Refresh();
 		}
@@ -125,6 +127,10 @@ namespace RememberTheWords
 			// Each path is one pixel short so the pen's right and bottom edges stay inside. The
 			// focus path is inset two pixels, so a 23x23 button spans 0–22 and 2–20.
 			Rectangle rect = new Rectangle( 0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1 );
+			if ( border != null )
+				border.Dispose();
+			if ( focus != null )
+				focus.Dispose();
 			border = RoundedRect( rect, borderRadius );
 			rect = new Rectangle( 2, 2, this.ClientSize.Width - 5, this.ClientSize.Height - 5 );
 			focus = RoundedRect( rect, borderRadius );
@@ -160,6 +166,7 @@ namespace RememberTheWords
 
 		protected override void OnResize( System.EventArgs e )
 		{
+			base.OnResize( e );
 			RecreateBorder();
 		}
 

@@ -65,6 +65,8 @@ namespace RememberTheWords
 			set
 			{
 				backColor = value;
+				if ( BackBrush != null )
+					BackBrush.Dispose();
 				BackBrush = new SolidBrush( value );
 			}
 		}
@@ -78,6 +80,8 @@ namespace RememberTheWords
 			set
 			{
 				backColorHover = value;
+				if ( BackBrushHover != null )
+					BackBrushHover.Dispose();
 				BackBrushHover = new SolidBrush( value );
 			}
 		}
@@ -91,6 +95,8 @@ namespace RememberTheWords
 			set
 			{
 				backColorPressed = value;
+				if ( BackBrushPressed != null )
+					BackBrushPressed.Dispose();
 				BackBrushPressed = new SolidBrush( value );
 			}
 		}
@@ -104,6 +110,8 @@ namespace RememberTheWords
 			set
 			{
 				backColorDisabled = value;
+				if ( BackBrushDisabled != null )
+					BackBrushDisabled.Dispose();
 				BackBrushDisabled = new SolidBrush( value );
 			}
 		}
@@ -117,6 +125,11 @@ namespace RememberTheWords
 			set
 			{
 				borderColor = value;
+				if ( BorderPen != null )
+				{
+					BorderPen.Dispose();
+					FocusPen.Dispose();
+				}
 				BorderPen = new Pen( value );
 				// The focus outline is the border color lightened by 0.9 and dashed.
 				FocusPen = new Pen( ControlPaint.Light( value, 0.9f ) );
@@ -133,6 +146,8 @@ namespace RememberTheWords
 			set
 			{
 				borderColorDisabled = value;
+				if ( BorderPenDisabled != null )
+					BorderPenDisabled.Dispose();
 				BorderPenDisabled = new Pen( value );
 			}
 		}
