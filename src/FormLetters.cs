@@ -310,7 +310,7 @@ namespace RememberTheWords
 						if (!wasAnswerShown)
 						{
 							word.TotalAnswers++;	// User gave exactly the answer, not by show answer
-							word.CorrentAnswers++;
+							word.CorrectAnswers++;
 							word.Save();
 							OnStatsChanged();
 							btShowAnswer.Text = "Выучено";

@@ -155,7 +155,7 @@ namespace RememberTheWords
                         if (!wordsWithAppliedStats.Contains(firstWord))
                         {
                             firstWord.TotalAnswers++;
-                            firstWord.CorrentAnswers++;         // - только в этом случае добавляем корректный ответ!
+                            firstWord.CorrectAnswers++;         // - только в этом случае добавляем корректный ответ!
                             firstWord.Save();
                             OnStatsChanged();
                             wordsWithAppliedStats.Add(firstWord);

@@ -336,7 +336,7 @@ namespace RememberTheWords
             string ans = (string)bt.Tag; // 0 или 1
 
             // Only the first click on a word counts. A wrong click then a right one adds 1 to
-            // TotalAnswers and 0 to CorrentAnswers.
+            // TotalAnswers and 0 to CorrectAnswers.
             if (!wasStatsApplied)
                 Common.Words.CurrentWord.TotalAnswers++; // Статистики: число ответов на НОВОЕ слово
 
@@ -347,7 +347,7 @@ namespace RememberTheWords
                 btShowAnswer.Text = "Выучено!";
 
                 if (!wasStatsApplied)
-                    Common.Words.CurrentWord.CorrentAnswers++; // Статистики: число верных ответов на НОВОЕ слово
+                    Common.Words.CurrentWord.CorrectAnswers++; // Статистики: число верных ответов на НОВОЕ слово
                 DisableAllAnswers();
             }
             else

@@ -441,7 +441,7 @@ namespace RememberTheWords
                         // Stats and Percent are read back from the word in UpdateStats, so only
                         // these fields have to be reset and saved; the displayed text is not
                         // touched here.
-                        word.CorrentAnswers = 0;
+                        word.CorrectAnswers = 0;
                         // Clearing Learned makes UpdateStat move the item back into the unlearned
                         // group (group 0).
                         word.Learned = false;
@@ -1108,9 +1108,9 @@ namespace RememberTheWords
                 // если по статистике
                 case SortColumn.Stats:
                     // Вычисляем проценты для первого слова
-                    double p1 = (firstWord.TotalAnswers == 0) ? 0 : (double)firstWord.CorrentAnswers / firstWord.TotalAnswers;
+                    double p1 = (firstWord.TotalAnswers == 0) ? 0 : (double)firstWord.CorrectAnswers / firstWord.TotalAnswers;
                     // Вычисляем проценты для второго слова
-                    double p2 = (secondWord.TotalAnswers == 0) ? 0 : (double)secondWord.CorrentAnswers / secondWord.TotalAnswers;
+                    double p2 = (secondWord.TotalAnswers == 0) ? 0 : (double)secondWord.CorrectAnswers / secondWord.TotalAnswers;
                     // Возвращаем результат сравнения
                     return (p1 > p2) ? 1 : (p1 < p2) ? -1 : 0;
                 // Если мы добрались до сюда, возвращаем "0" - они равны

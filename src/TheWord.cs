@@ -23,7 +23,7 @@ namespace RememberTheWords
         public string Transcription { get; set; } = "";
         public bool Learned { get; set; }
         public int TotalAnswers { get; set; }
-        public int CorrentAnswers { get; set; }
+        public int CorrectAnswers { get; set; }
 
         /// <summary>
         /// Reads the word from a row of the words table; null makes a new word
@@ -39,7 +39,7 @@ namespace RememberTheWords
             Transcription = Convert.ToString(Row["transcription"]);
             Learned = Convert.ToInt32(Row["learned"]) != 0;
             TotalAnswers = Convert.ToInt32(Row["total_answers"]);
-            CorrentAnswers = Convert.ToInt32(Row["correct_answers"]);
+            CorrectAnswers = Convert.ToInt32(Row["correct_answers"]);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace RememberTheWords
         /// </summary>
         public int Percent
         {
-            get { return TotalAnswers == 0 ? 0 : CorrentAnswers * 100 / TotalAnswers; }
+            get { return TotalAnswers == 0 ? 0 : CorrectAnswers * 100 / TotalAnswers; }
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace RememberTheWords
         /// </summary>
         public string Stats
         {
-            get { return CorrentAnswers + " из " + TotalAnswers + " (" + Percent + "%)"; }
+            get { return CorrectAnswers + " из " + TotalAnswers + " (" + Percent + "%)"; }
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace RememberTheWords
                 cmd.Parameters.AddWithValue("@transcription", Transcription);
                 cmd.Parameters.AddWithValue("@learned", Learned ? 1 : 0);
                 cmd.Parameters.AddWithValue("@total", TotalAnswers);
-                cmd.Parameters.AddWithValue("@correct", CorrentAnswers);
+                cmd.Parameters.AddWithValue("@correct", CorrectAnswers);
                 cmd.Parameters.AddWithValue("@id", id);
                 object newId = cmd.ExecuteScalar();
                 if (id == 0)

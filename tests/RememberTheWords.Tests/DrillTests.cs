@@ -37,7 +37,7 @@ namespace RememberTheWords.Tests
                 Assert.Equal(MyButtonState.Correct, right.State);
                 Assert.False(right.Enabled);
                 Assert.Equal(1, word.TotalAnswers);
-                Assert.Equal(1, word.CorrentAnswers);
+                Assert.Equal(1, word.CorrectAnswers);
                 Assert.Equal("Следующее", Ui.Text(select, "btNext"));
                 Ui.Click(select, "btShowAnswer");
                 Assert.True(word.Learned);
@@ -57,7 +57,7 @@ namespace RememberTheWords.Tests
                 Assert.False(wrong.Enabled);
                 Answer(select, "1").PerformClick();
                 Assert.Equal(1, word.TotalAnswers);
-                Assert.Equal(0, word.CorrentAnswers);
+                Assert.Equal(0, word.CorrectAnswers);
                 Assert.Equal(1, new Words().Items.Find(w => w.Original == word.Original).TotalAnswers);
             });
         }
@@ -107,7 +107,7 @@ namespace RememberTheWords.Tests
                 Assert.False(pair[0].Enabled);
                 Assert.False(pair[1].Enabled);
                 Assert.Equal(1, word.TotalAnswers);
-                Assert.Equal(1, word.CorrentAnswers);
+                Assert.Equal(1, word.CorrectAnswers);
             });
         }
 
@@ -125,7 +125,7 @@ namespace RememberTheWords.Tests
                 Assert.Equal(MyButtonState.Wrong, other.State);
                 Assert.True(other.Enabled);
                 Assert.Equal(1, first.TotalAnswers);
-                Assert.Equal(0, first.CorrentAnswers);
+                Assert.Equal(0, first.CorrectAnswers);
                 Assert.Equal(0, second.TotalAnswers);
             });
         }
@@ -144,7 +144,7 @@ namespace RememberTheWords.Tests
                 pair[0].PerformClick();
                 pair[1].PerformClick();
                 Assert.False(pair[1].Enabled);
-                Assert.Equal(0, word.CorrentAnswers);
+                Assert.Equal(0, word.CorrectAnswers);
             });
         }
 
@@ -193,7 +193,7 @@ namespace RememberTheWords.Tests
                 letters.Width += 100;
                 Assert.Equal(answer.ClientSize.Width, Ui.Get<Label>(letters, "lbAnswer").Width);
                 Assert.Equal(1, word.TotalAnswers);
-                Assert.Equal(1, word.CorrentAnswers);
+                Assert.Equal(1, word.CorrectAnswers);
                 Ui.Click(letters, "btShowAnswer");
                 Assert.True(word.Learned);
                 Assert.True(new Words().Items[0].Learned);
@@ -220,7 +220,7 @@ namespace RememberTheWords.Tests
                 Ui.Key(letters, Keys.C);
                 Ui.Key(letters, Keys.A);
                 Ui.Key(letters, Keys.T);
-                Assert.Equal(1, Common.Words.CurrentWord.CorrentAnswers);
+                Assert.Equal(1, Common.Words.CurrentWord.CorrectAnswers);
             });
         }
 
@@ -241,7 +241,7 @@ namespace RememberTheWords.Tests
                     Ui.Key(letters, Keys.Back);
                 Type(letters, "cat");
                 Assert.Equal(1, word.TotalAnswers);
-                Assert.Equal(0, word.CorrentAnswers);
+                Assert.Equal(0, word.CorrectAnswers);
                 Assert.Equal("Показать ответ", Ui.Text(letters, "btShowAnswer"));
             });
         }

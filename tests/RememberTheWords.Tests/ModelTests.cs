@@ -17,7 +17,7 @@ namespace RememberTheWords.Tests
             word.Transcription = "haʊs";
             word.Learned = true;
             word.TotalAnswers = 4;
-            word.CorrentAnswers = 3;
+            word.CorrectAnswers = 3;
             word.Save();
             word.Translation = "дом";
             word.Save();
@@ -27,7 +27,7 @@ namespace RememberTheWords.Tests
             Assert.Equal("haʊs", read.Transcription);
             Assert.True(read.Learned);
             Assert.Equal(4, read.TotalAnswers);
-            Assert.Equal(3, read.CorrentAnswers);
+            Assert.Equal(3, read.CorrectAnswers);
             Assert.Single(new Words().Items);
 
             read.Delete();
@@ -93,7 +93,7 @@ namespace RememberTheWords.Tests
             TheWord word = new TheWord(null);
             Assert.Equal(0, word.Percent);
             word.TotalAnswers = 4;
-            word.CorrentAnswers = 3;
+            word.CorrectAnswers = 3;
             Assert.Equal(75, word.Percent);
             Assert.Equal("3 из 4 (75%)", word.Stats);
         }

@@ -41,7 +41,7 @@ namespace RememberTheWords.Tests
             FormMain main = Ui.StartMain(3, 1);
             TheWord learned = Common.Words.Items[2];
             learned.TotalAnswers = 2;
-            learned.CorrentAnswers = 2;
+            learned.CorrectAnswers = 2;
             learned.Save();
             Ui.Modal(() => Ui.Click(main, "btWords"), form =>
             {
@@ -144,7 +144,7 @@ namespace RememberTheWords.Tests
             foreach (TheWord w in Common.Words.Items)
             {
                 w.TotalAnswers = 5;
-                w.CorrentAnswers = 4;
+                w.CorrectAnswers = 4;
                 w.Save();
             }
             Ui.Modal(() => Ui.Click(main, "btWords"), form =>
@@ -159,7 +159,7 @@ namespace RememberTheWords.Tests
             });
             TheWord dog = new Words().Items.Find(w => w.Original == "dog");
             Assert.Equal(0, dog.TotalAnswers);
-            Assert.Equal(0, dog.CorrentAnswers);
+            Assert.Equal(0, dog.CorrectAnswers);
             Assert.False(dog.Learned);
             main.Close();
         }
@@ -174,7 +174,7 @@ namespace RememberTheWords.Tests
             {
                 Common.Words.Items[i].Transcription = transcriptions[i];
                 Common.Words.Items[i].TotalAnswers = 2;
-                Common.Words.Items[i].CorrentAnswers = correct[i];
+                Common.Words.Items[i].CorrectAnswers = correct[i];
             }
             Ui.Modal(() => Ui.Click(main, "btWords"), form =>
             {
