@@ -230,12 +230,12 @@ namespace RememberTheWords
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Выбор ответа";
-            this.Load += new EventHandler(FormCard_Load);
+            this.Load += new EventHandler(FormSelect_Load);
             this.ResumeLayout(false);
         }
         #endregion
 
-        private void FormCard_Load(object sender, EventArgs e)
+        private void FormSelect_Load(object sender, EventArgs e)
         {
             Common.Words.PrepareQuestionsQueue(4);
 
@@ -376,7 +376,7 @@ namespace RememberTheWords
         void btNext_Click(object sender, EventArgs e)
         {
             // At the last unlearned word the queue is rebuilt with the same argument as in
-            // FormCard_Load instead of advancing.
+            // FormSelect_Load instead of advancing.
             if (Common.Words.CurrentWordIndex == Common.Words.UnlearnedWords.Count - 1)
                 Common.Words.PrepareQuestionsQueue(4);
             else
