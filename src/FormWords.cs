@@ -386,9 +386,9 @@ namespace RememberTheWords
             // Конфигурируем обновление для пункта так, чтобы текст в каждой колонке мог иметь свой цвет
             lvi.UseItemStyleForSubItems = false;
             // Вычисляем оттенок из максимально возможных градаций (160) по шкале от 0 до 100
-            int red = (int)(word.Percent * 1.6);
+            int green = (int)(word.Percent * 1.6);
             // Задаем цвет пункта списка для колонки статистики, зеленый цвет из рассчитанного значения, красный цвет из разницы до 160
-            lvi.SubItems[3].ForeColor = Color.FromArgb(160 - red, red, 0);
+            lvi.SubItems[3].ForeColor = Color.FromArgb(160 - green, green, 0);
         }
 
         /// <summary>
@@ -464,17 +464,13 @@ namespace RememberTheWords
                 // Если это колонка оригинала
                 case 0:
                     // Определяем сортировку списка слов (выбираем поле для сортировки - оригинал) 
-                    ListViewItemComparer sortOriginal = new ListViewItemComparer(SortColumn.Original);
-                    // Устанавливаем новую сортировку в список
-                    lvWords.ListViewItemSorter = sortOriginal;
+                    lvWords.ListViewItemSorter = new ListViewItemComparer(SortColumn.Original);
                     // Выходим из процедуры
                     break;
                 // Если это колонка перевода
                 case 1:
                     // Определяем сортировку списка слов (выбираем поле для сортировки - перевод)
-                    ListViewItemComparer sortTranslation = new ListViewItemComparer(SortColumn.Translation);
-                    // Устанавливаем новую сортировку в список
-                    lvWords.ListViewItemSorter = sortTranslation;
+                    lvWords.ListViewItemSorter = new ListViewItemComparer(SortColumn.Translation);
                     // Выходим из процедуры
                     break;
                 // Column 2 is the transcription column; the case numbers must follow the column
@@ -482,17 +478,13 @@ namespace RememberTheWords
                 // for that column and never toggles the direction, so sorting is ascending only.
                 case 2:
                     // Определяем сортировку списка слов (выбираем поле для сортировки - транскрипция)
-                    ListViewItemComparer sortTranscription = new ListViewItemComparer(SortColumn.Transcription);
-                    // Устанавливаем новую сортировку в список
-                    lvWords.ListViewItemSorter = sortTranscription;
+                    lvWords.ListViewItemSorter = new ListViewItemComparer(SortColumn.Transcription);
                     // Выходим из процедуры
                     break;
                 // Если это колонка статистки
                 case 3:
                     // Определяем сортировку списка слов (выбираем поле для сортировки - статистика)
-                    ListViewItemComparer sortStats = new ListViewItemComparer(SortColumn.Stats);
-                    // Устанавливаем новую сортировку в список
-                    lvWords.ListViewItemSorter = sortStats;
+                    lvWords.ListViewItemSorter = new ListViewItemComparer(SortColumn.Stats);
                     // Выходим из процедуры
                     break;
             }
@@ -864,7 +856,7 @@ namespace RememberTheWords
             // 
             this.cmExport.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miExportToCSV});
-            this.cmExport.Name = "cmImport";
+            this.cmExport.Name = "cmExport";
             this.cmExport.Size = new System.Drawing.Size(147, 26);
             // 
             // miExportToCSV
@@ -876,7 +868,7 @@ namespace RememberTheWords
             // 
             // cmLists
             // 
-            this.cmLists.Name = "cmImport";
+            this.cmLists.Name = "cmLists";
             this.cmLists.Size = new System.Drawing.Size(61, 4);
             // 
             // sdSave
