@@ -47,12 +47,12 @@ namespace RememberTheWords
 				// According to settings, prepare alphabet without duplicates
 				foreach (TheWord w in Common.Words.Items)
 				{
-					string ww = w.Original.ToLower();
+					string original = w.Original.ToLower();
 					// Adds each non a-z character found in any word once, so every word in the
 					// list can be typed from the alphabet.
-					for (int i = 0; i < ww.Length; i++)
+					for (int i = 0; i < original.Length; i++)
 					{
-						Char c = ww[i];
+						Char c = original[i];
 						if (c < 'a' || c > 'z')
 						{
 							// c is not latin character that we have in alphabet, so check for uniqueness
@@ -119,14 +119,14 @@ namespace RememberTheWords
 				foreach (MyButton old in this.buttons)
 					old.Dispose();
 
-			string name = lettersFull ? alphabet : word.Original;
+			string letters = lettersFull ? alphabet : word.Original;
 			// Create buttons for word
-			this.buttons = new MyButton[name.Length + 1];
+			this.buttons = new MyButton[letters.Length + 1];
 			for (int i = 0; i < this.buttons.Length; i++)
 			{
 				MyButton bt = new MyButton();
 				if (i < this.buttons.Length - 1)
-					bt.Text = name.Substring(i, 1).ToLower();
+					bt.Text = letters.Substring(i, 1).ToLower();
 				else
 					bt.Text = this.back;
 				bt.Font = this.btShowAnswer.Font;
@@ -170,12 +170,12 @@ namespace RememberTheWords
 			int pw = this.plButtons.ClientSize.Width;
 			int availableWidth = pw - bw * 2;
 
-			int rowWordsCount = availableWidth / (bw + margin);
+			int rowButtonsCount = availableWidth / (bw + margin);
 			// Example with plButtons 784 wide and margin 12: available 694, 12 buttons per row,
 			// marginStart 45 + (694-540-132)/2 = 56.
-			int marginStart = bw + (availableWidth - rowWordsCount * bw - (rowWordsCount - 1) * margin) / 2;
+			int marginStart = bw + (availableWidth - rowButtonsCount * bw - (rowButtonsCount - 1) * margin) / 2;
 
-			int rw = 0, y = margin;
+			int x = 0, y = margin;
 			List<int> order;
 			if (RandomOrder)
 				order = Common.GenerateRandomList(this.buttons.Length - 1);
@@ -186,23 +186,23 @@ namespace RememberTheWords
 					order.Add(i);
 			}
 			// GenerateRandomList shuffles only the letter indexes; backspace is appended so it
-			// always comes last. The ordered branch already added every index, so backspace
-			// appears twice and is placed twice; the second placement wins.
+			// always comes last. The ordered branch already holds every index, so there the
+			// appended one lies past the loop's end and is never placed.
 			order.Add(this.buttons.Length - 1);
 			for (int k = 0; k < this.buttons.Length; k++)
 			{
-				if (k % rowWordsCount == 0)
+				if (k % rowButtonsCount == 0)
 				{
-					int ln = (int)k / rowWordsCount;
-					int letters = k + rowWordsCount > this.buttons.Length ? this.buttons.Length - k : rowWordsCount;
+					int row = k / rowButtonsCount;
+					int letters = k + rowButtonsCount > this.buttons.Length ? this.buttons.Length - k : rowButtonsCount;
 					// Each row, including a shorter last row, is centred separately.
-					rw = marginStart + (rowWordsCount - letters) * (bw + margin) / 2;
-					y = margin + (bw + margin) * ln;
+					x = marginStart + (rowButtonsCount - letters) * (bw + margin) / 2;
+					y = margin + (bw + margin) * row;
 				}
-				int z = order[k];
-				this.buttons[z].SetBounds(rw, y, bw, bw);
-				rw += bw + margin;
-				this.buttons[z].Refresh();
+				int index = order[k];
+				this.buttons[index].SetBounds(x, y, bw, bw);
+				x += bw + margin;
+				this.buttons[index].Refresh();
 			}
 		}
 
