@@ -78,7 +78,7 @@ namespace RememberTheWords
             // The indices are consumed in pairs, original then translation. Each of the 16 values
             // must be a distinct tile index from 0 to 15, or a tile would be skipped or filled
             // twice.
-            List<int> indices = Common.GenerateRandomList(16);
+            List<int> indices = Common.GenerateRandomList(buttons.Length);
             for (int index = 0; index < 8; index++)
             {
                 TheWord word = Common.Words.CurrentWord;
